@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class redirectlevel : MonoBehaviour {
+	public redirectlevel() => tim = 5;
+	public override void Start() {
+		timer = 0;
+		Time.timeScale = 1f;
+	}
+	public override void Update() {
+		timer += 1 * Time.deltaTime;
+		// Loads once more than tim seconds have passed; tim defaults to 5.
+		if (!(timer <= tim)) Application.LoadLevel(lev);
+	}
+	public override void Main() {}
+}
