@@ -3,6 +3,9 @@ using UnityEngine;
 
 [Serializable]
 public partial class redirectlevel : MonoBehaviour {
+	public float tim;
+	float timer;
+	public string lev;
 	public redirectlevel() => tim = 5;
 	public override void Start() {
 		timer = 0;

@@ -3,6 +3,7 @@ using UnityEngine;
 
 [Serializable]
 public partial class soundchange : MonoBehaviour {
+	public int soundnum;
 	public soundchange() {}
 	/// <summary>
 	/// Writes soundnum every frame, so the music follows whichever instance ran last.

@@ -3,6 +3,11 @@ using UnityEngine;
 
 [Serializable]
 public partial class soundloop : MonoBehaviour {
+	public static int destroysound1;
+	int tim1;
+	int tim2;
+	public AudioClip sou1;
+	public AudioClip sou2;
 	public soundloop() {}
 	static soundloop() {}
 	public override void Start () {

@@ -3,6 +3,10 @@ using UnityEngine;
 
 [Serializable]
 public partial class stopsound : MonoBehaviour {
+	bool sound;
+	int soundck;
+	float vol;
+	public GameObject bgtexture1;
 	public stopsound() => sound = true;
 	static stopsound() {}
 	public override void Start() {
