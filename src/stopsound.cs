@@ -17,11 +17,11 @@ public partial class stopsound : MonoBehaviour {
 		soundck = (int)(PlayerPrefs.GetFloat("soundck") + 1);
 		PlayerPrefs.SetFloat("soundck", soundck);
 		PlayerPrefs.Save();
-		// Only on the first launch is vol created at 1 and sound marked off.
+		// Only on the first launch is vol created at 1 and sound marked on.
 		if (!(PlayerPrefs.GetFloat("soundck") > 1)) {
 			PlayerPrefs.SetFloat("vol", 1.0f);
 			PlayerPrefs.Save();
-			sound = false;
+			sound = true;
 		}
 	}
 	public override void Update() {

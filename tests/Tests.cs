@@ -41,12 +41,14 @@ public class Tests {
 		Assert.Same(music.sou1, music.audio.clip);
 	}
 
-	[Fact]
-	public void SoundButtonMutesOnPressAndUnmutesOnNext() {
-		PlayerPrefs.SetFloat("soundck", 1);
+	[Theory]
+	[InlineData(0)]
+	[InlineData(1)]
+	public void SoundButtonMutesOnPressAndUnmutesOnNext(float launches) {
+		PlayerPrefs.SetFloat("soundck", launches);
 		var button = new stopsound { bgtexture1 = new GameObject() };
 		button.Start();
-		Assert.Equal(2, PlayerPrefs.GetFloat("soundck"));
+		Assert.Equal(launches + 1, PlayerPrefs.GetFloat("soundck"));
 		button.OnMouseDown();
 		Assert.Equal(1, button.bgtexture1.renderer.material.color.a);
 		button.Update();
