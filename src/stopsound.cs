@@ -23,6 +23,8 @@ public partial class stopsound : MonoBehaviour {
 			PlayerPrefs.Save();
 			sound = true;
 		}
+		// The flag follows the stored volume, so the first press toggles it.
+		sound = PlayerPrefs.GetFloat("vol") > 0;
 	}
 	public override void Update() {
 		// Reads vol each frame, so the icon alpha always matches the listener volume.

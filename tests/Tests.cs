@@ -46,6 +46,7 @@ public class Tests {
 	[InlineData(1)]
 	public void SoundButtonMutesOnPressAndUnmutesOnNext(float launches) {
 		PlayerPrefs.SetFloat("soundck", launches);
+		PlayerPrefs.SetFloat("vol", launches);
 		var button = new stopsound { bgtexture1 = new GameObject() };
 		button.Start();
 		Assert.Equal(launches + 1, PlayerPrefs.GetFloat("soundck"));
