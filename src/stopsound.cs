@@ -17,11 +17,10 @@ public partial class stopsound : MonoBehaviour {
 		soundck = (int)(PlayerPrefs.GetFloat("soundck") + 1);
 		PlayerPrefs.SetFloat("soundck", soundck);
 		PlayerPrefs.Save();
-		// Only on the first launch is vol created at 1 and sound marked on.
+		// Only on the first launch is vol created at 1.
 		if (!(PlayerPrefs.GetFloat("soundck") > 1)) {
 			PlayerPrefs.SetFloat("vol", 1.0f);
 			PlayerPrefs.Save();
-			sound = true;
 		}
 		// The flag follows the stored volume, so the first press toggles it.
 		sound = PlayerPrefs.GetFloat("vol") > 0;
