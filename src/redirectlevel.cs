@@ -12,9 +12,9 @@ public partial class redirectlevel : MonoBehaviour {
 		Time.timeScale = 1f;
 	}
 	public override void Update() {
-		timer += 1 * Time.deltaTime;
+		timer += Time.deltaTime;
 		// Loads once more than tim seconds have passed; tim defaults to 5.
-		if (!(timer <= tim)) Application.LoadLevel(lev);
+		if (timer > tim) Application.LoadLevel(lev);
 	}
 	public override void Main() {}
 }
