@@ -15,7 +15,7 @@ public partial class soundloop : MonoBehaviour {
 		DontDestroyOnLoad(transform.gameObject);
 		tim1 = 0;
 		tim2 = 0;
-		Screen.sleepTimeout =  (-1);
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	public override void FixedUpdate() {
 		if (destroysound1 == 1) {
