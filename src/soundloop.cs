@@ -19,7 +19,7 @@ public partial class soundloop : MonoBehaviour {
 	}
 	public override void FixedUpdate() {
 		if (destroysound1 == 1) {
-			tim1 = (tim1 + 1);
+			tim1++;
 			// Counters reach 1 only on the first tick after a switch; setting 3 stops replaying.
 			if (tim1 == 1) {
 				audio.clip = sou1;
@@ -30,7 +30,7 @@ public partial class soundloop : MonoBehaviour {
 			}
 		}
 		if (destroysound1 == 2) {
-			tim2 = (tim2 + 1);
+			tim2++;
 			if (tim2 == 1) {
 				audio.clip = sou2;
 				audio.Play();
