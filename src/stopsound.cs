@@ -18,7 +18,7 @@ public partial class stopsound : MonoBehaviour {
 		PlayerPrefs.SetFloat("soundck", soundck);
 		PlayerPrefs.Save();
 		// Only on the first launch is vol created at 1.
-		if (!(PlayerPrefs.GetFloat("soundck") > 1)) {
+		if (PlayerPrefs.GetFloat("soundck") <= 1) {
 			PlayerPrefs.SetFloat("vol", 1.0f);
 			PlayerPrefs.Save();
 		}
@@ -32,12 +32,12 @@ public partial class stopsound : MonoBehaviour {
 		Color color = renderer.material.color;
 		color.a = vol;
 		renderer.material.color = color;
-	}    		
+	}
 	/// <summary>
 	/// Muting shows bgtexture1 only while pressed; OnMouseUp hides it again.
 	/// </summary>
 	public override void OnMouseDown() {
-		if (sound == true) {
+		if (sound) {
 			sound = false;
 			vol = 0;
 			PlayerPrefs.SetFloat("vol", vol);
@@ -45,7 +45,7 @@ public partial class stopsound : MonoBehaviour {
 			Color bgcolor = bgtexture1.renderer.material.color;
 			bgcolor.a = 1;
 			bgtexture1.renderer.material.color = bgcolor;
-		} else if (!sound) {
+		} else {
 			vol = 1;
 			sound = true;
 			PlayerPrefs.SetFloat("vol", vol);
