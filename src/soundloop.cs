@@ -9,7 +9,6 @@ public partial class soundloop : MonoBehaviour {
 	public AudioClip sou1;
 	public AudioClip sou2;
 	public soundloop() {}
-	static soundloop() {}
 	public override void Start () {
 		// Keeps the music player alive across level loads.
 		DontDestroyOnLoad(transform.gameObject);

@@ -8,7 +8,6 @@ public partial class stopsound : MonoBehaviour {
 	float vol;
 	public GameObject bgtexture1;
 	public stopsound() => sound = true;
-	static stopsound() {}
 	public override void Start() {
 		Color bgcolor = bgtexture1.renderer.material.color;
 		bgcolor.a = 0;
